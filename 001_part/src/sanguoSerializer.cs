@@ -11,7 +11,7 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel {
     /// of the model. Inserting or reordering a case without renumbering the others would send a
     /// stream to the wrong reader.
     /// </summary>
-    protected internal override object Deserialize(int key, object val, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object val, ProtoBuf.ProtoReader source) {
         // The returned object is boxed as object for every case, including the enum case. Callers
         // must cast it back to the type that matches the key they passed.
         switch (key) {
