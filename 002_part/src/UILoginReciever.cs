@@ -181,8 +181,7 @@ public class UILoginReciever : MonoBehaviour
             UILabel kHelpLabel = m_kBtnCommand.GetComponentInChildren<UILabel>();
             if (kHelpLabel != null)
             {
-                // Label shows the stored flag state; OnCommand flips the flag, so the label text
-                // can be opposite to the help log being opened.
+                // Label shows the stored flag state.
                 kHelpLabel.text = bFlag ? "Help off" : "Help on";
             }
         }
@@ -534,7 +533,7 @@ public class UILoginReciever : MonoBehaviour
         UILabel kHelpLabel = m_kBtnCommand.GetComponentInChildren<UILabel>();
         if (kHelpLabel != null)
         {
-            kHelpLabel.text = bFlag ? "Help off" : "Help on";
+            kHelpLabel.text = !bFlag ? "Help off" : "Help on";
         }
         
         m_kPanelDebug.SetActive(false);
@@ -608,7 +607,7 @@ public class UILoginReciever : MonoBehaviour
 
     void genRandomDeviceID()
     {
-        Singleton<ConfigSystem>.Instance().SetString(ConfigSystem.ConfigType.Account_MacID, string.Empty);
+        Singleton<ConfigSystem>.Instance().SetString(ConfigSystem.ConfigType.Account_DeviceID, string.Empty);
     }
 
     string getDeviceID()

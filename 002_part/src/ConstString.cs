@@ -1,0 +1,9 @@
+/// <summary>
+/// The login screen's texts.
+/// </summary>
+public static class ConstString
+{
+    public const string UI_KAKAO_RECOVERY = "Recover your Kakao account?";
+    public const string UI_Login_Version = "Version ";
+    public const string NetMantainance = "The server is under maintenance.";
+}
