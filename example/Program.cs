@@ -44,13 +44,18 @@ public static class Program
                 UnityEngine.Object.FindObjectOfType<UIPopupList>().selection = strParam;
                 Engine.Frame();
             }
+            else if (kCommand[0] == "type" && GameObject.Find(strParam.Split(' ')[0]) != null)
+            {
+                GameObject.Find(strParam.Split(' ')[0]).GetComponent<UILabel>().text = strParam.Substring(strParam.IndexOf(' ') + 1);
+                Engine.Frame();
+            }
             else if (kCommand[0] == "wait")
             {
                 Engine.Run(float.Parse(strParam, CultureInfo.InvariantCulture));
             }
             else
             {
-                Console.WriteLine("Cannot run '" + strLine + "'. Commands: click NAME (an active object), select ITEM (in the open list), wait SECONDS");
+                Console.WriteLine("Cannot run '" + strLine + "'. Commands: click NAME (an active object), select ITEM (in the open list), type NAME TEXT (into its label), wait SECONDS");
                 continue;
             }
             PrintScreen();
@@ -80,6 +85,10 @@ public static class Program
         if (kLabel != null)
         {
             strLine += " \"" + kLabel.text.TrimEnd('\n').Replace("\n", " | ") + "\"";
+        }
+        if (kObj.GetComponent<UIPopupList>() != null)
+        {
+            strLine += " [" + string.Join(", ", kObj.GetComponent<UIPopupList>().items) + "]";
         }
         if (kSprite != null)
         {

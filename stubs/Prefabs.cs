@@ -53,7 +53,7 @@ public static class Prefabs
 
         k.m_kBtns = Child(kRoot, "m_kBtns", false);
         k.m_kBtnLogin = Child(k.m_kBtns, "m_kBtnLogin");
-        k.m_kBtnLogout = Child(k.m_kBtns, "m_kBtnLogout");
+        k.m_kBtnLogout = Child(k.m_kBtns, "m_kBtnLogout", false);
         k.m_kBtnSelectServer = Child(k.m_kBtns, "m_kBtnSelectServer");
         k.m_kBtnDebug = Child(kRoot, "m_kBtnDebug", false);
         k.m_kBtnCommand = Child(kRoot, "m_kBtnCommand", false);

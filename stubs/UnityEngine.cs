@@ -235,7 +235,13 @@ namespace UnityEngine
 
         public void Invoke(string strMethod, float fDelay)
         {
-            Engine.s_kInvokes.Add(new KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>(Time.time + fDelay, new KeyValuePair<MonoBehaviour, string>(this, strMethod)));
+            StartCoroutine(CallAfter(strMethod, fDelay));
+        }
+
+        private IEnumerator CallAfter(string strMethod, float fDelay)
+        {
+            yield return new WaitForSeconds(fDelay);
+            Engine.Call(this, strMethod, null);
         }
     }
 
@@ -389,8 +395,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// The engine's loop: the scene's objects, scripts' Awake, Start and Update, coroutines,
-    /// Invoke and the level being loaded. Each Frame moves Time.time on by 0.05 s.
+    /// The engine's loop: the scene's objects, scripts' Awake, Start and Update, coroutines
+    /// (Invoke is one) and the level being loaded. Each Frame moves Time.time on by 0.05 s.
     /// </summary>
     public static class Engine
     {
@@ -399,7 +405,6 @@ namespace UnityEngine
         internal static int s_nBuilding;
         internal static List<MonoBehaviour> s_kAwake = new List<MonoBehaviour>();
         internal static List<KeyValuePair<MonoBehaviour, IEnumerator>> s_kRoutines = new List<KeyValuePair<MonoBehaviour, IEnumerator>>();
-        internal static List<KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>> s_kInvokes = new List<KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>>();
         internal static AsyncOperation s_kLoading;
 
         internal static object Call(Component kComp, string strMethod, object kArg)
@@ -473,18 +478,6 @@ namespace UnityEngine
                 }
             }
 
-            foreach (KeyValuePair<float, KeyValuePair<MonoBehaviour, string>> kInvoke in s_kInvokes.ToArray())
-            {
-                if (kInvoke.Key <= Time.time + FRAME_TIME / 2)
-                {
-                    s_kInvokes.Remove(kInvoke);
-                    if (!kInvoke.Value.Key.gameObject.m_bDestroyed)
-                    {
-                        Call(kInvoke.Value.Key, kInvoke.Value.Value, null);
-                    }
-                }
-            }
-
             foreach (KeyValuePair<MonoBehaviour, IEnumerator> kRoutine in kRoutines)
             {
                 object kWait = kRoutine.Value.Current;
@@ -526,7 +519,6 @@ namespace UnityEngine
                 Object.Destroy(s_kScene[0]);
             }
             s_kRoutines.Clear();
-            s_kInvokes.Clear();
             s_kAwake.Clear();
             s_kLoading = null;
             Application.logMessageReceived = null;
