@@ -15,6 +15,7 @@ using UnityEngine;
 public static class Scene
 {
     public static readonly string s_strAssets = Application.streamingAssetsPath;
+    private static readonly string s_strRoot = Path.Combine(Path.GetTempPath(), "client-tests");
     public static List<string> s_kLog = new List<string>();
 
     public static SdkData Data { get { return Singleton<SdkInterface>.Instance().Data; } }
@@ -27,7 +28,11 @@ public static class Scene
             typeof(Singleton<>).MakeGenericType(kType).GetField("s_kInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
         Application.streamingAssetsPath = s_strAssets;
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        if (Directory.Exists(s_strRoot))
+        {
+            Directory.Delete(s_strRoot, true);
+        }
+        Application.persistentDataPath = Path.Combine(s_strRoot, "PersistentData");
         s_kLog = new List<string>();
         Application.logMessageReceived = (strLine, strTrace, eType) => s_kLog.Add(strLine);
     }
@@ -56,7 +61,7 @@ public static class Scene
     /// </summary>
     public static void UseAssets(bool bLan, int nFiles)
     {
-        Application.streamingAssetsPath = Directory.CreateTempSubdirectory().FullName;
+        Application.streamingAssetsPath = Directory.CreateDirectory(Path.Combine(s_strRoot, Guid.NewGuid().ToString())).FullName;
         File.Copy(Path.Combine(s_strAssets, "Loading.csv"), Path.Combine(Application.streamingAssetsPath, "Loading.csv"));
         File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "ServerList.json"), File.ReadAllText(Path.Combine(s_strAssets, "ServerList.json")).Replace("true", bLan.ToString().ToLower()));
         for (int i = 2; i < nFiles; i++)
