@@ -34,19 +34,21 @@ public static class Program
         {
             string[] kCommand = strLine.Trim().Split(new char[] { ' ' }, 2);
             string strParam = kCommand.Length > 1 ? kCommand[1] : "";
-            if (kCommand[0] == "click" && GameObject.Find(strParam) != null)
+            GameObject kTarget = GameObject.Find(strParam.Split(' ')[0]);
+            UIPopupList kList = UnityEngine.Object.FindObjectOfType<UIPopupList>();
+            if (kCommand[0] == "click" && kTarget != null)
             {
-                GameObject.Find(strParam).SendMessage("OnClick");
+                kTarget.SendMessage("OnClick");
                 Engine.Frame();
             }
-            else if (kCommand[0] == "select" && UnityEngine.Object.FindObjectOfType<UIPopupList>() != null)
+            else if (kCommand[0] == "select" && kList != null)
             {
-                UnityEngine.Object.FindObjectOfType<UIPopupList>().selection = strParam;
+                kList.selection = strParam;
                 Engine.Frame();
             }
-            else if (kCommand[0] == "type" && GameObject.Find(strParam.Split(' ')[0]) != null)
+            else if (kCommand[0] == "type" && kTarget != null)
             {
-                GameObject.Find(strParam.Split(' ')[0]).GetComponent<UILabel>().text = strParam.Substring(strParam.IndexOf(' ') + 1);
+                kTarget.GetComponent<UILabel>().text = strParam.Substring(strParam.IndexOf(' ') + 1);
                 Engine.Frame();
             }
             else if (kCommand[0] == "wait")

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -454,12 +455,9 @@ namespace UnityEngine
             List<MonoBehaviour> kScripts = new List<MonoBehaviour>();
             foreach (GameObject kObj in s_kScene.ToArray())
             {
-                foreach (Component kComp in kObj.m_kComponents)
+                if (kObj.activeInHierarchy)
                 {
-                    if (kComp is MonoBehaviour && kObj.activeInHierarchy)
-                    {
-                        kScripts.Add((MonoBehaviour)kComp);
-                    }
+                    kScripts.AddRange(kObj.m_kComponents.OfType<MonoBehaviour>());
                 }
             }
             foreach (MonoBehaviour kComp in kScripts)
