@@ -351,6 +351,9 @@ namespace UnityEngine
 
         public bool isDone { get { return m_kTask.IsCompleted; } }
         public string text { get { return isDone ? m_kTask.Result : ""; } }
+
+        // The shared client holds nothing per request.
+        public void Dispose() { }
     }
 
     public static class Resources

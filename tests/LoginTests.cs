@@ -166,7 +166,8 @@ public class LoginTests
 
         Singleton<ConfigSystem>.Instance().SetString(ConfigSystem.ConfigType.Account_DeviceID, "device");
         Scene.Click("m_kNewCharacter");
-        Assert.Equal("", Singleton<ConfigSystem>.Instance().GetString(ConfigSystem.ConfigType.Account_DeviceID));
+        string strDeviceID = Singleton<ConfigSystem>.Instance().GetString(ConfigSystem.ConfigType.Account_DeviceID);
+        Assert.True(strDeviceID.Length > 0 && strDeviceID != "device");
 
         Scene.Click("m_kBtnCommand");
         Assert.True(Singleton<ConfigSystem>.Instance().GetBool(ConfigSystem.ConfigType.CommandHelper_Flag));

@@ -102,11 +102,11 @@ public class UILoading : MonoBehaviour
             {
                 if (m_nType != (int)Game.LOADING_TYPE.Task)
                 {
-                    // Non-Task screens wait 1.5 s (SetAniFinish) before showing this stage; until
-                    // then fFinalPercent stays 0 for the frame.
+                    // Non-Task screens wait 1.5 s (SetAniFinish) before activating the scene; until
+                    // then the real percent holds.
+                    fFinalPercent = m_fRealLoadingPercent;
                     if (true == bAniFinish)
                     {
-                        fFinalPercent = m_fRealLoadingPercent;
                         Game.Instance().ActivateSceneInitObject();
                     }
                 }

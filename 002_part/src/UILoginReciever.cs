@@ -562,6 +562,7 @@ public class UILoginReciever : MonoBehaviour
         WWW www = new WWW(url);
         yield return www;
         string content = www.text;
+        www.Dispose();
         // An empty reply leaves character info unchanged.
         if (content == string.Empty)
         {
@@ -590,6 +591,7 @@ public class UILoginReciever : MonoBehaviour
             url = url.Replace(" ", "*");
             WWW www = new WWW(url);
             yield return www;
+            www.Dispose();
         }
     }
 
@@ -607,7 +609,7 @@ public class UILoginReciever : MonoBehaviour
 
     void genRandomDeviceID()
     {
-        Singleton<ConfigSystem>.Instance().SetString(ConfigSystem.ConfigType.Account_DeviceID, string.Empty);
+        Singleton<ConfigSystem>.Instance().SetString(ConfigSystem.ConfigType.Account_DeviceID, System.Guid.NewGuid().ToString());
     }
 
     string getDeviceID()
