@@ -14,7 +14,7 @@ public static class ResourceMgr
         return (GameObject)Object.Instantiate(Resources.Load(strPath));
     }
 
-    public static void ReplayAnimatioinForwards(GameObject kObj, float fSpeed)
+    public static void ReplayAnimationForwards(GameObject kObj, float fSpeed)
     {
         Animation kAnimation = kObj.GetComponent<Animation>();
         kAnimation.speed = fSpeed;

@@ -157,7 +157,7 @@ public class UILoading : MonoBehaviour
 
         yield return new WaitForSeconds(0.2f);
 
-        ResourceMgr.ReplayAnimatioinForwards(m_kObjBgBroder, 1.2f);
+        ResourceMgr.ReplayAnimationForwards(m_kObjBgBroder, 1.2f);
 
         yield return new WaitForSeconds(0.5f);
 

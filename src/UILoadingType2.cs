@@ -29,7 +29,7 @@ public class UILoadingType2 : MonoBehaviour
         UIRemoteCard kUIRemoteCard1 = UICardFactory.GetUIRemoteCard();
         // Each call adds a new card; repeated Show calls stack cards.
         UIManager.AddChild(gameObject, kUIRemoteCard1.gameObject);
-        kUIRemoteCard1.SetReomoteCard(new Card(kItem.nCardId1, 1));
+        kUIRemoteCard1.SetRemoteCard(new Card(kItem.nCardId1, 1));
 
         kUIRemoteCard1.gameObject.transform.localPosition = new Vector3(-220, -2.67409f, -10.0f);
         kUIRemoteCard1.gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);

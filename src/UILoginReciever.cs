@@ -317,12 +317,12 @@ public class UILoginReciever : MonoBehaviour
             if (Singleton<SdkInterface>.Instance().Data.StatusCode != 0)
             {
                 string strCurrent = Singleton<SdkInterface>.Instance().Version;
-                string strCheaked = Singleton<ConfigSystem>.Instance().GetString(ConfigSystem.ConfigType.Account_Version);
+                string strChecked = Singleton<ConfigSystem>.Instance().GetString(ConfigSystem.ConfigType.Account_Version);
                 if (Singleton<SdkInterface>.Instance().Data.Language == RegionLanguage.Korean)
                 {
                     // Korea shows the agreement again when the SDK version differs from the one
                     // saved at the last login (saved in OnLogin).
-                    if (strCurrent != strCheaked || strCheaked == string.Empty)
+                    if (strCurrent != strChecked || strChecked == string.Empty)
                     {
                         OnShowAgreement(this.gameObject);
                     }
@@ -439,18 +439,18 @@ public class UILoginReciever : MonoBehaviour
 
         // The debug input's UID is read even outside LAN builds, because m_kPanelDebug is always
         // looked up.
-        setUIDFromDebugPabel();
+        setUIDFromDebugPanel();
 
         // 루트 점검이면 아예 실행을 막으며 UI를 보여준다
-        Dictionary<string, int> iSerState = SYSServerSystem.Instance().GetServerState();
-        ConnectInfo iSlected = SYSServerSystem.Instance().GetSelectConnectInfo();
+        Dictionary<string, int> kServerState = SYSServerSystem.Instance().GetServerState();
+        ConnectInfo kSelected = SYSServerSystem.Instance().GetSelectConnectInfo();
         // MantainanceChange 문자열을 숫자로 처리해서 3이면 루트 점미 중 에러코드 분류로
-        if (true == iSerState.ContainsKey(iSlected.m_iGameServerID.ToString())) 
+        if (true == kServerState.ContainsKey(kSelected.m_iGameServerID.ToString())) 
         {
             // Server state 3 blocks login with a maintenance notice.
-            if (3 == iSerState[iSlected.m_iGameServerID.ToString()])
+            if (3 == kServerState[kSelected.m_iGameServerID.ToString()])
             {
-                SYSInfoSystem.Instance().AddUIMessageNotice(ConstString.NetMantainance);
+                SYSInfoSystem.Instance().AddUIMessageNotice(ConstString.NetMaintenance);
                 return;
             }
         }
@@ -470,7 +470,7 @@ public class UILoginReciever : MonoBehaviour
         {
             if (Singleton<SdkInterface>.Instance().Data.Language == RegionLanguage.Korean)
             {
-                Singleton<SdkInterface>.Instance().DoSomething3();
+                Singleton<SdkInterface>.Instance().KoreanLogout();
             }
             else if (Singleton<SdkInterface>.Instance().Data.HasLogout)
             {
@@ -627,7 +627,7 @@ public class UILoginReciever : MonoBehaviour
         genRandomDeviceID();
     }
 
-    void setUIDFromDebugPabel()
+    void setUIDFromDebugPanel()
     {
         GameObject kPanelInput = m_kPanelDebug.transform.Find("input/inputValue").gameObject;
         UILabel kInputLabel = kPanelInput.GetComponent<UILabel>();

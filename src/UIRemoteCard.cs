@@ -8,7 +8,7 @@ public class UIRemoteCard : MonoBehaviour
     public UISprite m_kIcon;
     public UILabel m_kLevel;
 
-    public void SetReomoteCard(Card kCard)
+    public void SetRemoteCard(Card kCard)
     {
         m_kIcon.spriteName = kCard.m_nCardId.ToString();
         m_kLevel.text = kCard.m_nLevel.ToString();

@@ -86,7 +86,7 @@ public class SdkInterface
     /// <summary>
     /// The Korean SDK's logout.
     /// </summary>
-    public void DoSomething3()
+    public void KoreanLogout()
     {
         Logout();
     }

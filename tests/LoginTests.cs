@@ -50,7 +50,7 @@ public class LoginTests
         Scene.StartLogin(0.25f);
         SYSServerSystem.Instance().SetSelectConnectInfo(0);
         Scene.Click("m_kBtnLogin");
-        Assert.Equal(ConstString.NetMantainance, Text("UI_Notice_Prefab"));
+        Assert.Equal(ConstString.NetMaintenance, Text("UI_Notice_Prefab"));
         Assert.DoesNotContain(Scene.s_kLog, s => s.StartsWith("Server"));
 
         SYSServerSystem.Instance().SetSelectConnectInfo(2);
@@ -97,7 +97,7 @@ public class LoginTests
             Scene.StartLogin(0.25f);
             Assert.False(Shown("m_kBtnLogout") || Shown("m_kSDKPlayerCenter"));
             GameObject.Find("UI_LOGIN_Prefab").SendMessage("OnLogout", null);
-            // Only the Korean SDK signs out without HasLogout, through DoSomething3.
+            // Only the Korean SDK signs out without HasLogout, through KoreanLogout.
             Assert.Equal(eLanguage != RegionLanguage.Korean, Scene.Data.IsSdkLogined);
         }
     }
