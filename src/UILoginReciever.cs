@@ -92,15 +92,15 @@ public class UILoginReciever : MonoBehaviour
 
     private void _AdjustBackgroundImage(GameObject bg)
     {
-        float whXRate = (float)Screen.width / 960.0f;
-        float whYRate = (float)Screen.height / 640.0f;
+        float whXRate = Screen.width / 960.0f;
+        float whYRate = Screen.height / 640.0f;
         // Narrower than 3:2: scale the background by the UI camera's orthographic size, which
         // assumes "UI_CAMERA_Prefab" exists with UISingleCamera.
         if (whXRate < whYRate)
         {
             //UICamera
             GameObject camera = GameObject.Find("UI_CAMERA_Prefab");
-            UISingleCamera sc = camera.GetComponent("UISingleCamera") as UISingleCamera;
+            UISingleCamera sc = camera.GetComponent<UISingleCamera>();
             bg.transform.localScale = new Vector3(960 * sc.m_kCam.orthographicSize, 640 * sc.m_kCam.orthographicSize, 1);
         }
         else
@@ -569,8 +569,7 @@ public class UILoginReciever : MonoBehaviour
             yield break;
         }
 
-        Dictionary<string, string> tmpCharInfo = new Dictionary<string, string>();
-        tmpCharInfo = LitJson.JsonMapper.ToObject<Dictionary<string, string>>(content);
+        Dictionary<string, string> tmpCharInfo = LitJson.JsonMapper.ToObject<Dictionary<string, string>>(content);
         if (tmpCharInfo != null)
         {
             foreach (KeyValuePair<string, string> kPair in tmpCharInfo)

@@ -130,11 +130,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Component GetComponent(string strType)
-        {
-            return m_kComponents.Find(k => k.GetType().Name == strType);
-        }
-
         public T GetComponentInChildren<T>() where T : Component
         {
             T kFound = GetComponent<T>();
